@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using DevExpress.Web;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -26,21 +25,6 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
     DataSet ds_Checkuser = new DataSet();
 
     #endregion
-    protected new global::System.Web.Profile.DefaultProfile Profile
-    {
-        get
-        {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
-        }
-    }
-
-    protected new global::ASP.global_asax ApplicationInstance
-    {
-        get
-        {
-            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
-        }
-    }
     #region "variables"
     ResourceManager rm;
     CultureInfo ci;
@@ -242,7 +226,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
                     filename = AppendFileNumberIfExists(file, strExtension);
                     fu_proofDoc.SaveAs(filename);
                     string message;
-                    message = "alert('My Profile details updated successfully');location.replace('/Masters/TA_UI_Master_MyProfileView.ASPX');";
+                    message = "alert('My Profile details updated successfully');location.replace('/Masters/TA_UI_Master_MyProfileView.aspx');";
                     Page.ClientScript.RegisterStartupScript(GetType(), "alertBox", message, true);
 
                     BindEmpDetailByEmpID(empAutoID);
@@ -331,7 +315,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
     }
     protected void btn_Cancel_Click(object sender, EventArgs e)
     {
-        
+        BindEmpDetailByEmpID(empAutoID);
     }
 
     #endregion
@@ -385,6 +369,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
     {
         DataSet ds1 = new DataSet();
         ds1 = objEmployee.SelectStates(country);
+        ddl_State.Items.Clear();
         if (ds1 != null)
         {
             if (ds1.Tables[0].Rows.Count > 0)
@@ -395,6 +380,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
                 ddl_State.DataBind();
                
             }
+            ddl_State.Items.Insert(0, new ListItem("-Select-", "0"));
             ds1.Dispose();
         }
         foreach (ListItem item in ddl_State.Items)
@@ -406,6 +392,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
     {
         DataSet ds1 = new DataSet();
         ds1 = objEmployee.SelectCities(state);
+        ddl_City.Items.Clear();
         if (ds1 != null)
         {
             if (ds1.Tables[0].Rows.Count > 0)
@@ -416,6 +403,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
                 ddl_City.DataBind();
                
             }
+            ddl_City.Items.Insert(0, new ListItem("-Select-", "0"));
             ds1.Dispose();
         }
         foreach (ListItem item in ddl_City.Items)
@@ -429,7 +417,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
     {
         try
         {
-            int country = 0;
+            int country = Convert.ToInt32(ddl_Country.SelectedValue);
             fillStateddl(country);
         }
         catch (Exception ex)
@@ -532,6 +520,8 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
                             Mstatus = Convert.ToString(ds_Empdetails.Tables[0].Rows[0]["Marital_status"]);
                             Session["My_Mstate"] = Mstatus;
                         }
+                        rbtn_Single.Checked = Mstatus == "Single";
+                        rbtn_Married.Checked = Mstatus == "Married";
                         
                         if (ds_Empdetails.Tables[0].Rows[0]["Nationality"] != DBNull.Value && Convert.ToString(ds_Empdetails.Tables[0].Rows[0]["Nationality"]) != "")
                         {
