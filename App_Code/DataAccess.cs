@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Data;
 using Mono.Data.Sqlite;
@@ -10,27 +11,32 @@ public static class DataAccess
     public static DataSet GetDataSet(string sql, params object[] parameters)
     {
         DataSet ds = new DataSet();
-        using (SqliteConnection con = new SqliteConnection(ConfigurationManager.ConnectionStrings["TAProj"].ConnectionString))
+        using (SqliteConnection con = Connection())
         {
             new SqliteDataAdapter(Command(con, sql, parameters)).Fill(ds);
         }
         return ds;
     }
 
-    // The first column of the first row, or null when there is no row.
+    // The first column of the first row, or null when there is no row or no value.
     public static object GetScalar(string sql, params object[] parameters)
     {
         DataTable dt = GetDataSet(sql, parameters).Tables[0];
-        return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
+        return dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value ? dt.Rows[0][0] : null;
     }
 
     public static int Execute(string sql, params object[] parameters)
     {
-        using (SqliteConnection con = new SqliteConnection(ConfigurationManager.ConnectionStrings["TAProj"].ConnectionString))
+        using (SqliteConnection con = Connection())
         {
             con.Open();
             return Command(con, sql, parameters).ExecuteNonQuery();
         }
+    }
+
+    private static SqliteConnection Connection()
+    {
+        return new SqliteConnection(ConfigurationManager.ConnectionStrings["TAProj"].ConnectionString);
     }
 
     private static SqliteCommand Command(SqliteConnection con, string sql, object[] parameters)

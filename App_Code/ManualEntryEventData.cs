@@ -23,8 +23,7 @@ public class ManualEntryEventData
     // The parent of the employee's level, 0 when it has none.
     public int GettingParentLevelidUsingEmpAutoID(int EmpAutoId)
     {
-        object parent = DataAccess.GetScalar("SELECT l.Parent_Level_Id FROM Employee e JOIN Level l ON l.Level_Id = e.Level_Id WHERE e.EmpAutoId = @id", "@id", EmpAutoId);
-        return parent == null || parent == DBNull.Value ? 0 : Convert.ToInt32(parent);
+        return Convert.ToInt32(DataAccess.GetScalar("SELECT l.Parent_Level_Id FROM Employee e JOIN Level l ON l.Level_Id = e.Level_Id WHERE e.EmpAutoId = @id", "@id", EmpAutoId));
     }
 
     // True while the employee's compassionate leave in the current leave year is under its yearly allowance.

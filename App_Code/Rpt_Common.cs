@@ -14,8 +14,9 @@ public class Rpt_Common
             + " SELECT Level_Id FROM Nodes", "@id", levelId);
         foreach (DataRow row in ds.Tables[0].Rows)
         {
-            if (rights.Contains(Convert.ToString(row["Level_Id"])))
-                nodes.Add(Convert.ToString(row["Level_Id"]));
+            string node = Convert.ToString(row["Level_Id"]);
+            if (rights.Contains(node))
+                nodes.Add(node);
         }
         return string.Join(",", nodes);
     }
