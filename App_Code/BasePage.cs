@@ -5,15 +5,12 @@ using System.Web.UI;
 
 namespace Base
 {
-    #region application pages
     // Page ids as the rights table (UserRights.Page_Id) holds them.
     public enum ApplicationPage
     {
         Masters_Myprofile = 1801
     }
-    #endregion
 
-    #region base page
     public class BasePage : System.Web.UI.Page
     {
         protected virtual void Page_Load(object sender, EventArgs e)
@@ -29,5 +26,4 @@ namespace Base
             ScriptManager.RegisterStartupScript(this, GetType(), "Message", "alert(" + HttpUtility.JavaScriptStringEncode(strMessage, true) + ");", true);
         }
     }
-    #endregion
 }

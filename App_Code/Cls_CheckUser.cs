@@ -1,6 +1,5 @@
 using System.Data;
 
-#region check user
 public class Cls_CheckUser
 {
     // The user group's rights row for the page: Tables[0] with modifyPrv, empty when the group has none.
@@ -9,4 +8,3 @@ public class Cls_CheckUser
         return DataAccess.GetDataSet("SELECT modifyPrv FROM UserRights WHERE Page_Id = @page AND UserGroup_Id = @group", "@page", PageId, "@group", UserGroupId);
     }
 }
-#endregion

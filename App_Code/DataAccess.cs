@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data;
 using Mono.Data.Sqlite;
 
-#region data access
 // Runs SQL on the site's SQLite database (connection string "TAProj" in Web.config);
 // parameters are given as name, value pairs: "@code", code, ...
 public static class DataAccess
@@ -49,4 +48,3 @@ public static class DataAccess
         return cmd;
     }
 }
-#endregion

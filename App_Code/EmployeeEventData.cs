@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 
-#region employee
 public class EmployeeEventData
 {
     public DataSet SelectReligion()
@@ -46,4 +45,3 @@ public class EmployeeEventData
         DataAccess.Execute("UPDATE Employee SET " + string.Join(", ", columns) + " WHERE EmpAutoId = @EmpAutoId", parameters.ToArray());
     }
 }
-#endregion

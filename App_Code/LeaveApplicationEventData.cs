@@ -1,6 +1,5 @@
 using System;
 
-#region leave application
 public class LeaveApplicationEventData
 {
     // The successive-days count set for the level, 0 when none is set.
@@ -9,4 +8,3 @@ public class LeaveApplicationEventData
         return Convert.ToInt32(DataAccess.GetScalar("SELECT Successive_Days FROM Level WHERE Level_Id = @id", "@id", LevelId));
     }
 }
-#endregion

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-#region manual entry
 public class ManualEntryEventData
 {
     // Tables: [0] the employee with that code within the levels (comma-separated ids); [1] the current leave year;
@@ -35,4 +34,3 @@ public class ManualEntryEventData
             + " FROM LeaveType lt WHERE lt.LeaveType_Name = 'Compassionate'", "@id", EmployeeId)) == 1;
     }
 }
-#endregion

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-#region report common
 public class Rpt_Common
 {
     // The ids of levelId and of every level below it, kept where levelRights (comma-separated level ids) allows.
@@ -21,4 +20,3 @@ public class Rpt_Common
         return string.Join(",", nodes);
     }
 }
-#endregion

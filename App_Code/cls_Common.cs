@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Web;
 
-#region common
 public class cls_Common
 {
     // Turns a date written in dateformat (the session's MDateFormat) into yyyy-MM-dd,
@@ -19,4 +18,3 @@ public class cls_Common
         HttpContext.Current.Session["MenuId"] = menuId;
     }
 }
-#endregion

@@ -239,12 +239,10 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
             }
         }
 
-        #region catch
         catch (Exception ex)
         {
             Message(ex.ToString());
         }
-        #endregion
     }
 
     private string AppendFileNumberIfExists(string @file,string ext)

@@ -1,4 +1,3 @@
-#region preambles
 using System;
 using System.Data;
 using System.Web;
@@ -8,9 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Resources;
-#endregion
 
-#region bonus leave
 public partial class Transactions_TA_UI_Transactions_BonusLeaveList : Base.BasePage
 {
     private ResourceManager rm;
@@ -32,5 +29,3 @@ public partial class Transactions_TA_UI_Transactions_BonusLeaveList : Base.BaseP
         lbl_BonusLeaveApproval.Text = rm.GetString("Transaction_BonusLeave_Approval", ci);
     }
 }
-
-#endregion
