@@ -187,7 +187,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
 
                 if (Convert.ToString(txt_EmpFirstName.Text) != Convert.ToString(Session["My_fstNme"]) || Convert.ToString(txt_MiddleName.Text) != Convert.ToString(Session["My_mNme"]) || Convert.ToString(txt_LastName.Text) != Convert.ToString(Session["My_lstNme"]) || Convert.ToString(txt_ContactAddress.Text) != Convert.ToString(Session["My_ConAddr"]) || Convert.ToString(txt_PermanentAddress.Text) != Convert.ToString(Session["My_PermAddr"]) || Convert.ToString(Mstatus) != Convert.ToString(Session["My_Mstate"]) || Convert.ToString(txt_PhoneNo.Text) != Convert.ToString(Session["My_PhnNo"]) || Convert.ToString(txt_MobileNo.Text) != Convert.ToString(Session["My_mobileNo"]))
                 {
-                    int intReligion = @Convert.ToInt32(ddlReligion.SelectedValue);
+                    int intReligion = Convert.ToInt32(ddlReligion.SelectedValue);
         
                     int? intCountry = null, intState = null, intCity = null;
                     if (Session["country"] != null)
@@ -198,7 +198,7 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
                         intCity = Convert.ToInt32(Session["city"]);
                     string strPerEmail = string.Empty;
                    string strDistrict = txt_District.Text.ToString();
-                    int empAutoNo = @Convert.ToInt32(Request.QueryString["Emp_Id"]);
+                    int empAutoNo = Convert.ToInt32(Request.QueryString["Emp_Id"]);
                     string strMstatus = CheckMstatus(rbtn_Single, rbtn_Married);
                     Hashtable htUpdate = new Hashtable();
                    
