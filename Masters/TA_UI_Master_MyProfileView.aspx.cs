@@ -147,8 +147,8 @@ public partial class TA_UI_Master_MyProfileView : Base.BasePage
             {
                 string fileExtension="";
                 Int32 size = 5242880;//i.e 5MB
-                String Path = System.IO.Path.GetExtension(fu_proofDoc.FileName).ToLowerInvariant();
-                if (!Path.Contains(".jpeg") && !Path.Contains(".jpg") && !Path.Contains(".pdf") && !Path.Contains(".doc") && !Path.Contains(".docx"))
+                String lowerExtension = System.IO.Path.GetExtension(fu_proofDoc.FileName).ToLowerInvariant();
+                if (!lowerExtension.Contains(".jpeg") && !lowerExtension.Contains(".jpg") && !lowerExtension.Contains(".pdf") && !lowerExtension.Contains(".doc") && !lowerExtension.Contains(".docx"))
                 {
                     ScriptManager.RegisterStartupScript(this, GetType(), "Alert", "alert('Please Upload only PDF,DOC,JPEG.JPG extension file format');", true);
                     return;
