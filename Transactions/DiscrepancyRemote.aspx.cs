@@ -32,14 +32,10 @@ public partial class Transactions_DiscrepancyRemote : BasePage
         {
             TimeInput2InputValue = Convert.ToString(Request.QueryString["outTime"]);
         }
-        string Date1InputValue1 = "";
-        string Date2InputValue1 = "";
         string dateformat = System.Convert.ToString(Session["MDateFormat"]);
         cls_Common objCls = new cls_Common();
-        Date1InputValue1 = objCls.DateConvertion(dateformat, Date1InputValue);
-        Date2InputValue1 = objCls.DateConvertion(dateformat, Date2InputValue);
-        Date1InputValue = Date1InputValue1;
-        Date2InputValue = Date2InputValue1;
+        Date1InputValue = objCls.DateConvertion(dateformat, Date1InputValue);
+        Date2InputValue = objCls.DateConvertion(dateformat, Date2InputValue);
 
         DateTime IN = DateTime.Parse(Date1InputValue + " " + TimeInput1InputValue);
         DateTime OUT = DateTime.Parse(Date2InputValue + " " + TimeInput2InputValue);
