@@ -13,7 +13,7 @@ public partial class Transactions_EmployeeName : BasePage
     private string ReportingTo_Name = "";
     private string LeaveApproval_Name = "";
     private string DepartmentName = "";
-    private ManualEntryEventData obj = new ManualEntryEventData();
+    private ManualEntryEventData objManualEntryEventData = new ManualEntryEventData();
     private string isFrom = string.Empty;
     private LeaveApplicationEventData objLeaveApplicationEventData = new LeaveApplicationEventData();
 
@@ -40,8 +40,8 @@ public partial class Transactions_EmployeeName : BasePage
                 {
                     isFrom = Request.QueryString["isFrom"].ToString();
                 }
-                Rpt_Common objccrp = new Rpt_Common();
-                level = objccrp.getNodes(Convert.ToInt32(LevelId), Convert.ToString(Session["LevelRights"]));
+                Rpt_Common objRptCommon = new Rpt_Common();
+                level = objRptCommon.getNodes(Convert.ToInt32(LevelId), Convert.ToString(Session["LevelRights"]));
                 GetEmployeeName(EmpCode, level, isFrom);
             }
         }
@@ -61,7 +61,7 @@ public partial class Transactions_EmployeeName : BasePage
     {
         if (EmployeeID != "")
         {
-            bool IsvalidID = obj.ValidateEmployeeLeaveCount(EmployeeID);
+            bool IsvalidID = objManualEntryEventData.ValidateEmployeeLeaveCount(EmployeeID);
             Response.Clear();
             Response.Write(IsvalidID == true ? "true" : "false");
             Response.End();
@@ -77,7 +77,7 @@ public partial class Transactions_EmployeeName : BasePage
     private void GetEmployeeName(string EmpCode, string level, string isFrom)
     {
         DataSet ds = new DataSet();
-        ds = obj.SelectEmpName(Convert.ToInt32(Session["EmpAutoId"]), EmpCode, Convert.ToString(Session["UserGroupName"]), Convert.ToString(Session["GradeLevel"]), level, 0, isFrom);
+        ds = objManualEntryEventData.SelectEmpName(Convert.ToInt32(Session["EmpAutoId"]), EmpCode, Convert.ToString(Session["UserGroupName"]), Convert.ToString(Session["GradeLevel"]), level, 0, isFrom);
         if (ds != null)
         {
             if (ds.Tables[0].Rows.Count > 0)
@@ -93,7 +93,7 @@ public partial class Transactions_EmployeeName : BasePage
                 limtCount = Convert.ToInt32(Convert.ToString(ds.Tables[2].Rows[0]["limtCount"]) == "" ? 0 : ds.Tables[2].Rows[0]["limtCount"]);
                 isEnablePPWHF = Convert.ToString(ds.Tables[3].Rows[0]["NumberOfDays"]) == "0" ? "N" : "Y";
                 isEligibleDateToApply = Convert.ToString(ds.Tables[3].Rows[0]["EndDate"]);
-                NewLevelId = obj.GettingParentLevelidUsingEmpAutoID(employeeId);
+                NewLevelId = objManualEntryEventData.GettingParentLevelidUsingEmpAutoID(employeeId);
                 DaysForSuccessive = objLeaveApplicationEventData.GetSuccessiveDaysCount(NewLevelId);
 
                 Session["DaysForSuccessive"] = DaysForSuccessive;
